@@ -34,8 +34,9 @@ namespace ElectronicInvoice
             }
             catch (Exception exception)
             {
-                // Errors are only logged, so the caller never learns the export failed.
+                // Errors are logged and rethrown.
                 BbcCore.LogHandling.LogMessageToDisk(exception.ToString(), "EInvoice");
+                throw;
             }
         }
     }

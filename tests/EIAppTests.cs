@@ -47,6 +47,8 @@ namespace ElectronicInvoice.Tests
             exported.ReadXml(Path.Combine(path, "invoices.xml"));
             Assert.Equal(1, exported.Tables[0].Rows.Count);
             Assert.Equal("new", exported.Tables[0].Rows[0]["number"]);
+            EIApp.BatchExportPath = "";
+            Assert.ThrowsAny<Exception>(ElectronicInvoiceBatchExport.Export);
         }
     }
 }
