@@ -53,9 +53,7 @@ namespace ElectronicInvoice
         public static bool ValidateSettings()
         {
             // Checks values after fallback, so a saved setting counts as set.
-            bool result = (StoreId == 0 || CashRegister == 0 || CompanyId == 0 || string.IsNullOrEmpty(ConnectionString)) ? false : true;
-
-            return result;
+            return !(StoreId == 0 || CashRegister == 0 || CompanyId == 0 || string.IsNullOrEmpty(ConnectionString));
         }
 
         #endregion
